@@ -92,11 +92,14 @@ namespace Win11EasyConfig
             string realKey = string.Join(@"\", realkeys); // 合并此键
             try
             {
-                var tReg = reg.OpenSubKey(realKey, true); // 打开此键
-                tReg?.DeleteValue(value); // 删除键值
-                // If the key is missing, tReg is null and this call throws, which the catch turns
-                // into -1.
-                tReg.Close();
+                // using releases the key also when DeleteValue throws on a missing value.
+                using (var tReg = reg.OpenSubKey(realKey, true)) // 打开此键
+                {
+                    tReg?.DeleteValue(value); // 删除键值
+                    // If the key is missing, tReg is null and this call throws, which the catch turns
+                    // into -1.
+                    tReg.Close();
+                }
             }
             catch
             {
