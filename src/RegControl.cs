@@ -7,13 +7,13 @@ namespace Win11EasyConfig
 {
     public static class RegControl
     {
-        public static int GetKeyValueOfInt(string key, string subkey)
+        public static int GetKeyValueOfInt(string key, string valueName)
         {
             try
             {
                 // A missing value returns the -1 default; a non-integer value fails the cast and
                 // is also reported as -1, so -1 can't be told apart from a stored -1.
-                return (int)Registry.GetValue(key, subkey, -1);
+                return (int)Registry.GetValue(key, valueName, -1);
             }
             catch
             {
@@ -21,13 +21,13 @@ namespace Win11EasyConfig
             }
         }
 
-        public static string GetKeyValueOfString(string key, string subkey)
+        public static string GetKeyValueOfString(string key, string valueName)
         {
             try
             {
                 // Returns null when the key or value is missing or the stored value is not a
                 // string.
-                return (string)Registry.GetValue(key, subkey, null);
+                return (string)Registry.GetValue(key, valueName, null);
             }
             catch
             {
@@ -35,26 +35,26 @@ namespace Win11EasyConfig
             }
         }
 
-        public static int SetKeyValueofInt(string key, string subkey, int value)
+        public static int SetKeyValueofInt(string key, string valueName, int value)
         {
-            return SetKeyValue(key, subkey, value);
+            return SetKeyValue(key, valueName, value);
         }
 
-        public static int SetKeyValueofString(string key, string subkey, string value)
+        public static int SetKeyValueofString(string key, string valueName, string value)
         {
-            return SetKeyValue(key, subkey, value);
+            return SetKeyValue(key, valueName, value);
         }
 
         /// <summary>
         /// Returns 0 on success and -1 on failure; the warning box is shown from here, so callers
         /// only check the code.
         /// </summary>
-        static int SetKeyValue(string key, string subkey, object value)
+        static int SetKeyValue(string key, string valueName, object value)
         {
             try
             {
                 // 尝试直接设置目标项
-                Registry.SetValue(key, subkey, value);
+                Registry.SetValue(key, valueName, value);
                 return 0;
             }
             catch (Exception ex)
@@ -67,7 +67,7 @@ namespace Win11EasyConfig
             }
         }
 
-        public static int DelKeyValue(string key, string value)
+        public static int DelKeyValue(string key, string valueName)
         {
             RegistryKey reg;
             // Only full HKLM or HKCU root names are accepted; abbreviations such as "HKCU" and
@@ -95,7 +95,7 @@ namespace Win11EasyConfig
                 // using releases the key also when DeleteValue throws on a missing value.
                 using (var tReg = reg.OpenSubKey(realKey, true)) // 打开此键
                 {
-                    tReg?.DeleteValue(value); // 删除键值
+                    tReg?.DeleteValue(valueName); // 删除键值
                     // If the key is missing, tReg is null and this call throws, which the catch turns
                     // into -1.
                     tReg.Close();
