@@ -1,6 +1,3 @@
-using System.CodeDom;
-using System.Xml.Serialization;
-
 namespace Win11EasyConfig
 {
     /// <summary>

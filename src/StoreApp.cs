@@ -1,5 +1,3 @@
-using System.CodeDom;
-
 namespace Win11EasyConfig
 {
     /// <summary>
