@@ -88,8 +88,7 @@ namespace Win11EasyConfig
             // The first segment is the hive name, so it is dropped to get the path relative to the
             // opened root.
             var keys = key.Split(@"\".ToCharArray()); // 分割此键
-            var realkeys = keys.Skip(1).ToArray();
-            string realKey = string.Join(@"\", realkeys); // 合并此键
+            string realKey = string.Join(@"\", keys.Skip(1)); // 合并此键
             try
             {
                 // using releases the key also when DeleteValue throws on a missing value.
